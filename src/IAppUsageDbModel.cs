@@ -1,0 +1,21 @@
+using System;
+
+namespace AM.Reporting.AppUsage.Types.Client
+{
+    /// <summary>
+    /// Fields shared by stored records; StartTime is nullable, so a record may have no start time.
+    /// </summary>
+    public interface IAppUsageDbModel
+    {   
+        string ProcessName { get; set; }
+        string ProcessPath { get; set; }
+        string Name { get; set; }
+        string Version { get; set; }
+        string Vendor {  get; set; }
+        int ProcessId { get; set; }
+        string UserName { get; set; }
+        DateTime? StartTime { get; set; }
+        string Command { get; set; }
+        string CommandArgument { get; set; }
+    }
+}
