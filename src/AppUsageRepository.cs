@@ -13,9 +13,9 @@ namespace AM.Reporting.AppUsage.Types.Client
             this.context = context;
         }
 
-        public void Add(AppUsageDbModel appUsageModel)
+        public void Add(AppUsageDbModel appUsageDbModel)
         {
-            context.AppUsages.Add(appUsageModel);
+            context.AppUsages.Add(appUsageDbModel);
             context.SaveChanges();
         }
 
@@ -25,9 +25,9 @@ namespace AM.Reporting.AppUsage.Types.Client
             return context.SaveChangesAsync();
         }
 
-        public void RemoveRange(List<AppUsageDbModel> appUsageModels)
+        public void RemoveRange(List<AppUsageDbModel> appUsageDbModels)
         {
-            context.AppUsages.RemoveRange(appUsageModels);
+            context.AppUsages.RemoveRange(appUsageDbModels);
             context.SaveChanges();
         }
 

@@ -9,9 +9,9 @@ namespace AM.Reporting.AppUsage.Types.Client
     /// </summary>
     public interface IAppUsageRepository
     {
-        void Add(AppUsageDbModel appUsageModel);
+        void Add(AppUsageDbModel appUsageDbModel);
         Task AddRange(IEnumerable<AppUsageDbModel> appUsageDbModels);
-        void RemoveRange(List<AppUsageDbModel> appUsageModels);
+        void RemoveRange(List<AppUsageDbModel> appUsageDbModels);
         List<AppUsageDbModel> GetOldestRecords(int numOfRecords);
     }
 }
